@@ -1,0 +1,6 @@
+using UnityEngine;
+
+public class Camera_Control : MonoBehaviour
+{
+    public static bool CameraZoom;
+}

@@ -1,0 +1,7 @@
+using UnityEngine;
+
+public class ClickiconControl : MonoBehaviour
+{
+    public static bool boxstate;
+    public static bool wallstate;
+}

@@ -1,0 +1,6 @@
+using UnityEngine;
+
+public class CoinControl : MonoBehaviour
+{
+    public static bool nowcoin;
+}

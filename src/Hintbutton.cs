@@ -1,0 +1,7 @@
+using UnityEngine;
+
+public class Hintbutton : MonoBehaviour
+{
+    public static bool hinton;
+    public static bool ohinton;
+}

@@ -1,0 +1,6 @@
+using UnityEngine;
+
+public class LastStage : MonoBehaviour
+{
+    public static bool lastfade;
+}

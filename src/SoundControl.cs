@@ -1,0 +1,6 @@
+using UnityEngine;
+
+public class SoundControl : MonoBehaviour
+{
+    public static bool onset;
+}
