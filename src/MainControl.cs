@@ -58,7 +58,7 @@ public class MainControl : MonoBehaviour
     public static int wallcount;
     public GameObject Finger;//손가락 켜졌는지
     public TextMesh Panelshoes;//사용 Inven Shoes
-    private bool puaseok;
+    private bool pauseok;
     public GameObject lastf;//마지막 페이드인 아웃 용
     public GameObject FailPause;//술주정뱅이
     public static bool adboxon;
@@ -93,7 +93,7 @@ public class MainControl : MonoBehaviour
         nowStage = CoinManager.Instance.OpenS;
         pauseStage = CoinManager.Instance.OpenS;
         adnum = 0;
-        puaseok = false;
+        pauseok = false;
 
         lastf.SetActive(false);
     }
@@ -568,16 +568,16 @@ public class MainControl : MonoBehaviour
             CoinControl.nowcoin = false;
         }
 
-        // On Android, the first Escape opens the pause menu. Pressing it again before puasewait
-        // clears puaseok saves and returns to the start scene. Because GetKey repeats every frame
+        // On Android, the first Escape opens the pause menu. Pressing it again before pausewait
+        // clears pauseok saves and returns to the start scene. Because GetKey repeats every frame
         // while held, holding the key reaches the second branch.
         if (Application.platform == RuntimePlatform.Android)
         {
             if (Input.GetKey(KeyCode.Escape) && OnGame)
             {
-                if (!puaseok)
+                if (!pauseok)
                 {
-                    puaseok = true;
+                    pauseok = true;
                     PauseButton();
                 }
                 else
@@ -846,8 +846,8 @@ public class MainControl : MonoBehaviour
             Xbutton.SetActive(false);
             Rightmoney.SetActive(false);
             OnGame = true;
-            // puasewait re-arms the Escape key 0.25 seconds later.
-            StartCoroutine(puasewait());
+            // pausewait re-arms the Escape key 0.25 seconds later.
+            StartCoroutine(pausewait());
         }
 
         else if (OnGame == true)
@@ -864,16 +864,16 @@ public class MainControl : MonoBehaviour
             LeftButton.SetActive(true);
             RightButton.SetActive(true);
 
-            StartCoroutine(puasewait());
+            StartCoroutine(pausewait());
         }
 
 
     }
 
-    IEnumerator puasewait()
+    IEnumerator pausewait()
     {
         yield return new WaitForSeconds(0.25f);
-        puaseok = false;
+        pauseok = false;
     }
 
 
