@@ -568,9 +568,9 @@ public class MainControl : MonoBehaviour
             CoinControl.nowcoin = false;
         }
 
-        // On Android, the first Escape opens the pause menu. Pressing it again before pausewait
-        // clears pauseok saves and returns to the start scene. Because GetKey repeats every frame
-        // while held, holding the key reaches the second branch.
+        // On Android, the first Escape opens the pause menu. Escape in play again before pausewait
+        // clears pauseok saves and returns to the start scene; while paused, OnGame is false and
+        // Escape does nothing, so holding the key does not reach the second branch.
         if (Application.platform == RuntimePlatform.Android)
         {
             if (Input.GetKey(KeyCode.Escape) && OnGame)
